@@ -424,7 +424,7 @@ public partial class GameScript : MonoBehaviour
     private void AddEventToCalendar(int eventId) {
         interacting = true;
         // Random.Range with ints excludes the top, so the event lands 1 to 3 days after today.
-        int addDay = day + UnityEngine.Random.Range(1,4);
+        int addDay = (day - 1) + UnityEngine.Random.Range(1,4);
 
         int tempSeason = season;
         int tempWeek = week;
@@ -799,7 +799,7 @@ public partial class GameScript : MonoBehaviour
         
     }
 
-    private int[] GetUpgradeLevelAndRemainder(int exp) {
+    public static int[] GetUpgradeLevelAndRemainder(int exp) {
         // Level starts at 1 and rises by one for every 3 exp; the remainder is whatever is left
         // below 3. For example, exp 29 gives level 10 with remainder 2, and exp 2 gives level 1
         // with remainder 2.
