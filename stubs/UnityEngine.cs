@@ -42,8 +42,7 @@ namespace UnityEngine {
         }
 
         public static Object Instantiate(Object original, Vector3 position, Quaternion rotation) {
-            GameObject source = original as GameObject;
-            if (source == null) throw new ArgumentException("Only a GameObject can be instantiated here.");
+            GameObject source = (GameObject)original;
             GameObject copy = new GameObject(source.name + "(Clone)", false);
             copy.layer = source.layer;
             copy.transform.position = position;
