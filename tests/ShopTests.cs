@@ -40,7 +40,7 @@ public class ShopTests : SceneTest {
             int id = game.generalShopItemID[i];
             // Item 0 is on the list, but the shop shows 0 as an empty slot.
             if (id == 0) {
-                Assert.Null(game.generalShopObj[i]);
+                Assert.True(game.generalShopObj[i] == null);
             } else if (game.generalShopType[i] == 0) {
                 Assert.Contains(id, items);
                 Assert.Equal(i.ToString(), game.generalShopObj[i].name);
