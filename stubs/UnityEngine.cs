@@ -66,12 +66,7 @@ namespace UnityEngine {
 
         internal void DestroyNow() {
             destroyed = true;
-            GameObject go = this as GameObject;
-            if (go != null) {
-                Engine.scene.Remove(go);
-            } else if (this is Component c) {
-                c.gameObject.components.Remove(c);
-            }
+            Engine.scene.Remove(this as GameObject);
         }
     }
 
