@@ -13,7 +13,7 @@ public static class Program {
         scene = new Scene(new Vector3(2, 2.05f, 0));
         game = scene.game;
 
-        Frames(1.5f);
+        Scene.Frames(1.5f);
         Console.WriteLine("== Shops");
         Console.WriteLine("General shop: " + Shown(game.generalShopObj));
         Console.WriteLine("Decor shop: " + Shown(game.decorShopObj));
@@ -43,7 +43,7 @@ public static class Program {
         game.itemStand[3] = 7;
         game.isMyItemInItemStand[3] = true;
         scene.mainCamera.SendMessage("ItemStand", 5);
-        Frames(0.5f);
+        Scene.Frames(0.5f);
         Console.WriteLine("Coins from stands 5 and 2: dewdrops " + game.dewdrops + ", stands " + string.Join(",", game.itemStand));
         scene.mainCamera.SendMessage("ItemStand", 3);
         Console.WriteLine("Own item 7 back from stand 3: in inventory " + game.inventory[7] + ", stands " + string.Join(",", game.itemStand));
@@ -112,12 +112,6 @@ public static class Program {
                 Console.WriteLine("  (the player names the town Maplewood)");
                 break;
             }
-        }
-    }
-
-    static void Frames(float seconds) {
-        for (float t = 0; t < seconds; t += 0.1f) {
-            Engine.RunFrame(0.1f);
         }
     }
 

@@ -178,6 +178,13 @@ public class Scene {
         Resources.Add("Object/" + name, prefab);
     }
 
+    // Runs frames of 0.1 seconds for the given time.
+    public static void Frames(float seconds) {
+        for (float t = 0; t < seconds; t += 0.1f) {
+            Engine.RunFrame(0.1f);
+        }
+    }
+
     // Unloads the scene: its objects are destroyed at the end of the next frame.
     public void Unload() {
         foreach (GameObject go in objects) {

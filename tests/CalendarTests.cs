@@ -84,7 +84,7 @@ public class CalendarTests : SceneTest {
     public void GoingOutsideClearsIsIndoor() {
         GameScript.isIndoor = true;
         Send("GoOutside");
-        Frames(0.1f);
+        Scene.Frames(0.1f);
 
         Assert.False(GameScript.isIndoor);
     }

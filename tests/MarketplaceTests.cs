@@ -30,7 +30,7 @@ public class MarketplaceTests : SceneTest {
         Assert.Equal(30, game.dewdrops);
         Assert.Equal("dewdrops", game.pickupSpriteObj.GetComponent<SpriteRenderer>().sprite.name);
 
-        Frames(0.5f);
+        Scene.Frames(0.5f);
         Assert.Equal(80, game.dewdrops);
         Assert.Equal(new[] {-1, -1, -1, -1, -1, -1, 12, -1}, game.itemStand);
         Assert.Equal(new int[8], game.itemStandValue);

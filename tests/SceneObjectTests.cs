@@ -8,9 +8,9 @@ public class SceneObjectTests : SceneTest {
     [Fact]
     public void BalloonOverPlayerPopsAndTellsGameScript() {
         Assert.Equal(1, game.balloonsPopped);
-        Frames(0.5f);
+        Scene.Frames(0.5f);
         Assert.Equal("magicBalloonPop", scene.balloon.anim.playing);
-        Frames(1.1f);
+        Scene.Frames(1.1f);
         Assert.True(scene.balloon == null);
     }
 
@@ -53,7 +53,7 @@ public class BalloonElsewhereTests : SceneTest {
 
     [Fact]
     public void BalloonAwayFromPlayerWandersWithoutPopping() {
-        Frames(4f);
+        Scene.Frames(4f);
         Assert.Equal(0, game.balloonsPopped);
         Assert.False(scene.balloon == null);
     }

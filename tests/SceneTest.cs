@@ -31,12 +31,6 @@ public abstract class SceneTest : IDisposable {
         Engine.RunFrame(0.1f);
     }
 
-    protected void Frames(float seconds) {
-        for (float t = 0; t < seconds; t += 0.1f) {
-            Engine.RunFrame(0.1f);
-        }
-    }
-
     protected void Send(string message) {
         scene.mainCamera.SendMessage(message);
     }

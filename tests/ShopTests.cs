@@ -10,7 +10,7 @@ public class ShopTests : SceneTest {
 
     [Fact]
     public void GeneralShopHasFixedStockBeforeAnyUpgrade() {
-        Frames(1.5f);
+        Scene.Frames(1.5f);
 
         Assert.Equal("Fence", game.generalShopObj[0].name);
         Assert.Equal("Planter_Small", game.generalShopObj[1].name);
@@ -22,7 +22,7 @@ public class ShopTests : SceneTest {
 
     [Fact]
     public void UpgradedGeneralShopRollsItemsAndUndiscoveredBuildItems() {
-        Frames(1.5f);
+        Scene.Frames(1.5f);
         game.generalShopLevel = 1;
         GameScript.discoverLevel[240] = 1;
         GameScript.discoverLevel[281] = 2;
@@ -34,7 +34,7 @@ public class ShopTests : SceneTest {
         buildItems.Remove(240);
         buildItems.Remove(281);
         scene.mainCamera.SendMessage("InitializeGeneralShop");
-        Frames(1.5f);
+        Scene.Frames(1.5f);
 
         for (int i = 0; i < 6; i++) {
             int id = game.generalShopItemID[i];
@@ -60,7 +60,7 @@ public class ShopTests : SceneTest {
             GameScript.discoverLevel[id] = 1;
         }
         scene.mainCamera.SendMessage("InitializeDecorShop");
-        Frames(1.5f);
+        Scene.Frames(1.5f);
 
         Assert.Equal(new[] {685, 0, 0, 0, 0, 0}, game.decorShopItemID);
         Assert.Equal("buildIcon685", Shown(game.decorShopObj[0]));
