@@ -107,7 +107,7 @@ public static class Program {
             string line = next();
             if (line == "*" || line == string.Empty) break;
             Console.WriteLine("  " + line);
-            if (line == "#input_Littlewood") {
+            if (line.StartsWith("#input_")) {
                 MenuScript.townName = "Maplewood";
                 Console.WriteLine("  (the player names the town Maplewood)");
                 break;
