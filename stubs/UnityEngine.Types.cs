@@ -88,10 +88,6 @@ namespace UnityEngine {
         public static int Range(int minInclusive, int maxExclusive) {
             return maxExclusive <= minInclusive ? minInclusive : generator.Next(minInclusive, maxExclusive);
         }
-
-        public static float Range(float minInclusive, float maxInclusive) {
-            return minInclusive + (float)generator.NextDouble() * (maxInclusive - minInclusive);
-        }
     }
 
     public static class Time {

@@ -75,9 +75,6 @@ namespace UnityEngine {
         internal List<Component> components = new List<Component>();
         bool active = true;
 
-        public GameObject() : this("New Game Object") {
-        }
-
         public GameObject(string name) : this(name, true) {
         }
 
@@ -378,15 +375,12 @@ namespace UnityEngine {
         }
     }
 
+    // No renderer here: a legacy animation shows nothing.
     public class Animation : Behaviour {
-        public bool isPlaying;
-
         public void Play() {
-            isPlaying = true;
         }
 
         public void Stop() {
-            isPlaying = false;
         }
     }
 
