@@ -247,8 +247,7 @@ public partial class Dialogue : MonoBehaviour
 		{
 			curTownsfolk = 3;
 
-			// Range(0, 4) yields 0 to 3, so the case 4 line is never chosen.
-			switch (UnityEngine.Random.Range(0, 4))
+			switch (UnityEngine.Random.Range(0, 5))
 			{
 				case 0: txt = "I always knew you would grow up to be a nice person."; break;
 				case 1: txt = "I don’t get out much nowadays, so hearing your kind words really makes me feel special."; break;

@@ -776,15 +776,16 @@ public partial class Dialogue : MonoBehaviour {
                                         if (tdc == 0) {returnString = "总有一天我会控制住我的魔法…";}
                                         break;
                                         
-                                // Topic 1 has no "*" branch. Steps 0–3 return empty strings, and
-                                // step 4 or later also returns empty, so this topic is never reset
-                                // to 0 and grants no friendship.
+                                // Topic 1's steps 0–3 return empty strings; step 4 or later ends it.
                                 case 1:
                                         
                                         if (tdc == 0) {returnString = "";}
                                         else if (tdc == 1) {returnString = "";}
                                         else if (tdc == 2) {returnString = "";}
                                         else if (tdc == 3) {returnString = "";}
+                                        else {returnString = "*";
+                                                GameScript.townsfolkTalkedTo[curTownsfolk] = 0;
+                                                GameScript.townsfolkToAddHeartEXP = curTownsfolk;}
                                         break;
                                 
                                 // Any topic other than 0 and 1 gives one sentence, then "*" at tdc

@@ -348,8 +348,7 @@ public partial class GameScript : MonoBehaviour
 
     private void RefreshCalendar() {
 
-        // Only 10 marker objects exist, so a season with more than 10 events indexes past
-        // calendarChildObj.
+        // Only 10 marker objects exist, so events past the tenth in a season get no marker.
         for (int i = 0; i < 10; i++) {
             calendarChildObj[i].SetActive(false);
         }
@@ -357,7 +356,7 @@ public partial class GameScript : MonoBehaviour
 
         for (int i = 0; i < 28; i++) {
             int curEvent = i + (season * 28);
-            if (calendarEvents[curEvent] > 0) {
+            if (calendarEvents[curEvent] > 0 && curCalendarChildObj < calendarChildObj.Length) {
                 calendarChildObj[curCalendarChildObj].transform.SetParent(bCalendar[i].transform);
                 calendarChildObj[curCalendarChildObj].transform.localPosition = new Vector3(0,0,0);
                 calendarChildObj[curCalendarChildObj].GetComponent<Image>().sprite = calendarEventSprite[calendarEvents[curEvent]];
@@ -876,6 +875,7 @@ public partial class GameScript : MonoBehaviour
             }  
         } else {
             delucaAnimalObj.SetActive(false);
+            delucaBuildItemObj.SetActive(false);
         }
         
     }
@@ -994,8 +994,8 @@ public partial class GameScript : MonoBehaviour
             }
         }
 
-        // Same 1-in-5 empty roll as the auction house. A slot is not rewritten when the list runs
-        // out, so it keeps its previous value.
+        // Same 1-in-5 empty roll as the auction house. A slot is also left empty when the list
+        // runs out.
         for(int i=0; i<5; i++) {
             if (UnityEngine.Random.Range(0,5) == 0) {
                 //20% chance 
@@ -1004,6 +1004,8 @@ public partial class GameScript : MonoBehaviour
                 int ran = UnityEngine.Random.Range(0, availableItems.Count);
                 delucaFurnitureShopId[i] = availableItems[ran];
                 availableItems.RemoveAt(ran);
+            } else {
+                delucaFurnitureShopId[i] = -1;
             }
         }
     }

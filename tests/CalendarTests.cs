@@ -26,6 +26,17 @@ public class CalendarTests : SceneTest {
     }
 
     [Fact]
+    public void SeasonWithMoreEventsThanMarkersStillOpens() {
+        for (int i = 0; i < 11; i++) {
+            game.calendarEvents[i] = 3;
+        }
+        Send("Calendar");
+
+        Assert.Same(game.bCalendar[9].transform, game.calendarChildObj[9].transform.parent);
+        Assert.Equal("Day 1\nScavenger Hunt", game.txtCalendarSelectedEvent.text);
+    }
+
+    [Fact]
     public void CalendarWithoutTownNameOpensOnToday() {
         game.day = 3;
         game.week = 2;

@@ -47,6 +47,18 @@ public class DialogueTests : SceneTest {
     }
 
     [Fact]
+    public void LilithsFirstTopicEndsClearedWithHeartEXPQueued() {
+        GameScript.townsfolkTalkedTo[7] = 1;
+        int step = 0;
+        var lines = Talk(() => scene.dialogue.GetRandomText("Lilith", step++));
+
+        Assert.Equal(5, lines.Count);
+        Assert.Equal("*", lines[4]);
+        Assert.Equal(0, GameScript.townsfolkTalkedTo[7]);
+        Assert.Equal(7, GameScript.townsfolkToAddHeartEXP);
+    }
+
+    [Fact]
     public void EventTextGivesRomanceIdToItsVillagerAlone() {
         GameScript.townsfolkLevel[2] = 19;
         GameScript.tdc = 0;
