@@ -44,13 +44,11 @@ public class DialogueTests : SceneTest {
         Assert.Equal("*", lines[2]);
         Assert.Equal(0, GameScript.townsfolkTalkedTo[2]);
         Assert.Equal(2, GameScript.townsfolkToAddHeartEXP);
-    }
 
-    [Fact]
-    public void LilithsFirstTopicEndsClearedWithHeartEXPQueued() {
+        // Lilith's topic 1 has four empty steps before it ends.
         GameScript.townsfolkTalkedTo[7] = 1;
-        int step = 0;
-        var lines = Talk(() => scene.dialogue.GetRandomText("Lilith", step++));
+        step = 0;
+        lines = Talk(() => scene.dialogue.GetRandomText("Lilith", step++));
 
         Assert.Equal(5, lines.Count);
         Assert.Equal("*", lines[4]);
