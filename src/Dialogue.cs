@@ -462,11 +462,7 @@ public partial class Dialogue : MonoBehaviour
     /// </summary>
     public string GetDeliveryText(string name, string itemName)
     {
-        string line = string.Empty;
-        
-        line = "（ 道 具 递 送 ） 嘿 ， " + N() + "能 不 能 给 我 一 个 " + itemName + "?";
-
-        return line;
+        return "（ 道 具 递 送 ） 嘿 ， " + N() + "能 不 能 给 我 一 个 " + itemName + "?";
     }
 
     /// <summary>
@@ -660,11 +656,7 @@ public partial class Dialogue : MonoBehaviour
     /// </summary>
     public string GetSellText(string name, string itemName, int q)
     {
-        string line = string.Empty;
-        
-        line = "(Market Request) I'd like to buy " + q + " " + itemName + " at the Marketplace.";
-
-        return line;
+        return "(Market Request) I'd like to buy " + q + " " + itemName + " at the Marketplace.";
     }
 
     /// <summary>

@@ -12,10 +12,9 @@ public partial class GameScript : MonoBehaviour
         int masterpieceEXP = 30;
 
         int foodId = -1;
-        bool alreadyFull = false;
         bool newRecipe = false;
 
-        List<int> ingredientList = new List<int>();
+        List<int> knownRecipes = new List<int>();
 
         // Needs at least two filled slots out of 9; an empty slot holds 0.
         if (GetTotalActiveIngredients() > 1) {
@@ -23,20 +22,17 @@ public partial class GameScript : MonoBehaviour
             // still locked wins at once, so new recipes are preferred over known ones.
             for (int i=39; i>=0; i--) {
                 bool exists = true;
-                alreadyFull = false;
 
                 // A recipe that needs the same ingredient twice is checked with the two-of-a-kind
                 // test; a single copy is not enough.
                 if (sizzlePanRecipe[i].ingredientId[0] == sizzlePanRecipe[i].ingredientId[1]) {
                     //two same ingredients is required
-                    if (!ActiveIngredientExists2((sizzlePanRecipe[i].ingredientId[0]))) {
+                    if (!ActiveIngredientExists2(sizzlePanRecipe[i].ingredientId[0])) {
                         exists = false;
-                    } else {
-                        alreadyFull = true;
                     }
                 } else {
                     for (int y=0; y<2; y++) {
-                        if (!ActiveIngredientExists((sizzlePanRecipe[i].ingredientId[y]))) {
+                        if (!ActiveIngredientExists(sizzlePanRecipe[i].ingredientId[y])) {
                            exists = false;
                         }
                     }
@@ -48,16 +44,16 @@ public partial class GameScript : MonoBehaviour
                         newRecipe = true;
                         break;
                     } else {
-                        ingredientList.Add(i);
+                        knownRecipes.Add(i);
                     }
                 }
             }
 
-            // ingredientList was filled from high index to low, so its last entry is the
+            // knownRecipes was filled from high index to low, so its last entry is the
             // lowest-indexed known recipe that matched; the loop only takes that one entry.
             if (!newRecipe) {
-                for (int j = ingredientList.Count-1; j>=0; j--) {
-                    foodId = ingredientList[j];
+                for (int j = knownRecipes.Count-1; j>=0; j--) {
+                    foodId = knownRecipes[j];
                     break;
                 }
             }
@@ -121,28 +117,24 @@ public partial class GameScript : MonoBehaviour
         int masterpieceEXP = 30;
 
         int foodId = -1;
-        bool alreadyFull = false;
         bool newRecipe = false;
 
-        List<int> ingredientList = new List<int>();
+        List<int> knownRecipes = new List<int>();
 
         if (GetTotalActiveIngredients() > 1) {
             // Same selection rules as CookSizzlePan: locked matches first, scanning from 39 down,
             // then the lowest-indexed known match.
             for (int i=39; i>=0; i--) {
                 bool exists = true;
-                alreadyFull = false;
 
                 if (chopBoardRecipe[i].ingredientId[0] == chopBoardRecipe[i].ingredientId[1]) {
                     //two same ingredients is required
-                    if (!ActiveIngredientExists2((chopBoardRecipe[i].ingredientId[0]))) {
+                    if (!ActiveIngredientExists2(chopBoardRecipe[i].ingredientId[0])) {
                         exists = false;
-                    } else {
-                        alreadyFull = true;
                     }
                 } else {
                     for (int y=0; y<2; y++) {
-                        if (!ActiveIngredientExists((chopBoardRecipe[i].ingredientId[y]))) {
+                        if (!ActiveIngredientExists(chopBoardRecipe[i].ingredientId[y])) {
                            exists = false;
                         }
                     }
@@ -154,14 +146,14 @@ public partial class GameScript : MonoBehaviour
                         newRecipe = true;
                         break;
                     } else {
-                        ingredientList.Add(i);
+                        knownRecipes.Add(i);
                     }
                 }
             }
 
             if (!newRecipe) {
-                for (int j = ingredientList.Count-1; j>=0; j--) {
-                    foodId = ingredientList[j];
+                for (int j = knownRecipes.Count-1; j>=0; j--) {
+                    foodId = knownRecipes[j];
                     break;
                 }
             }
@@ -692,10 +684,8 @@ public partial class GameScript : MonoBehaviour
     }
 
     private int GetFishDrop() {
-        int ran = UnityEngine.Random.Range(0,20);
-
         // Returns an item id from 80 to 99.
-        return ran + 80;
+        return UnityEngine.Random.Range(0,20) + 80;
     }
 
     private Vector2 GetIndoorPosition(string myName) {//for indoor-outdoor 
@@ -802,15 +792,15 @@ public partial class GameScript : MonoBehaviour
         // Level starts at 1 and rises by one for every 3 exp; the remainder is whatever is left
         // below 3. For example, exp 29 gives level 10 with remainder 2, and exp 2 gives level 1
         // with remainder 2.
-        int[] tempInt = new int[] {1,0};
+        int[] levelAndRemainder = new int[] {1,0};
 
         while(exp >= 3) {
-            tempInt[0]++;
+            levelAndRemainder[0]++;
             exp -= 3;
         }
-        tempInt[1] = exp;
+        levelAndRemainder[1] = exp;
 
-        return tempInt;
+        return levelAndRemainder;
     }
 
     
